@@ -6,6 +6,7 @@ using GeneXus.Procedure;
 using GeneXus.Printer;
 using GeneXus.Utils;
 using System;
+using System.Data;
 using System.Threading;
 namespace GeneXus.Programs
 {
@@ -37,6 +38,29 @@ namespace GeneXus.Programs
 
 		public new void release( )
 		{
+		}
+
+		/// <summary>
+		/// The command-line start: Gx_out, EmpresaId, FEFechaAlta as yyyy-mm-dd, FECabId and NomPdf.
+		/// </summary>
+		public static int Main( string[] args )
+		{
+			try
+			{
+				string aP0_Gx_out = args[0];
+				long aP1_EmpresaId = long.Parse( args[1]);
+				DateTime aP2_FEFechaAlta = DateTime.ParseExact( args[2], "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
+				long aP3_FECabId = long.Parse( args[3]);
+				string aP4_NomPdf = args[4];
+				new arcomprobantecfeetiquetadora().execute( ref aP0_Gx_out, ref aP1_EmpresaId, ref aP2_FEFechaAlta, ref aP3_FECabId, ref aP4_NomPdf);
+				return 0 ;
+			}
+			catch ( Exception e )
+			{
+				GXUtil.SaveToEventLog( "Design", e);
+				Console.WriteLine( e.ToString());
+				return 1 ;
+			}
 		}
 
 		public void execute( ref string aP0_Gx_out ,
@@ -1912,6 +1936,231 @@ namespace GeneXus.Programs
 		private string[] P006510_A437SucursalLogo ;
 		private bool[] P006510_n437SucursalLogo ;
 		private SdtGxCbb GxCbb ;
+	}
+
+	public class arcomprobantecfeetiquetadora__default : DataStoreHelperBase
+	{
+		public override CursorDef[] getCursors( )
+		{
+			return new CursorDef[] {
+				// 0 P00652: the receipt header and its company's resolutions
+				new CursorDef("SELECT T1.FECabId, T1.FEFechaAlta, T1.EmpresaId, T1.FEIDDocTipoCFE, T1.FEEMICdgDGISucur, T1.FEEMIRUCEmisor, T1.FEFacturaEsExterna, T1.FEIDDocFmaPago, T1.FEHash, T1.FEIDDOCIndCobPropia, T2.EmpresaEmiteTicketsRes, T2.EmpresaEmiteFacturasRes, T2.EmpresaEmiteFacExpRes, T2.EmpresaEmiteRemitosExpRes, T2.EmpresaEmiteResgRes, T2.EmpresaEmiteCuentaAjenaRes, T1.FERECTipoDocRecep, T1.FERECCodPaisRecep, T1.FERECDocRecep, T1.FERECDirRecep, T1.FERECRznSocRecep, T1.FERECCiudadRecep, T1.FECabEstadoFactura, T1.FEError, T1.FEEMIDepartamento, T1.FECAECausalCAEEsp, T1.FEIDDOCIndPropiedadType, T1.FEIDDOCDocPropExt, T1.FEIDDOCDocProp, T1.FEIDDOCRznSocType, T1.FEEMICiudad, T1.FETOTTpoMoneda, T1.FEIDDocFchEmis, T1.FEIDDocSerie, T1.FEIDDocNro, T1.FEEMIDomFiscal, T1.FEEMIRznSoc, T1.FEIDDocFchValor, T1.FEIDDOCIndPagCta3ros, T1.FEQRLink, T1.FECAENA, T1.FECAEHnro, T1.FECAEDnro, T1.FECAEEspecial, T1.FETOTMntNoGrv, T1.FECAEFVD, T1.FETOTMntTotal, T1.FETOTMontoNF, T1.FETOTMntPagar, T1.FETOTMntIVATasaMin, T1.FETOTMntNetoIvaTasaMin, T1.FETOTMntIVaenSusp, T1.FETOTMntIVATasaBasica, T1.FETOTMntNetoIVATasaBasica, T1.FEAdenda FROM (FECab T1 INNER JOIN Empresa T2 ON T2.EmpresaId = T1.EmpresaId) WHERE T1.EmpresaId = @AV24EmpresaId AND T1.FEFechaAlta = @AV34FEFechaAlta AND T1.FECabId = @AV31FECabId ORDER BY T1.EmpresaId, T1.FEFechaAlta, T1.FECabId",
+					new ParDef[] {new ParDef("AV24EmpresaId", DbType.Int64), new ParDef("AV34FEFechaAlta", DbType.Date), new ParDef("AV31FECabId", DbType.Int64)}),
+				// 1 P00653: the name and resolution of a receipt type
+				new CursorDef("SELECT TipoCFE, TipoCFEResolucion, TipoCFENombre FROM TipoCFE WHERE TipoCFE = @A4FEIDDocTipoCFE ORDER BY TipoCFE",
+					new ParDef[] {new ParDef("A4FEIDDocTipoCFE", DbType.Int16, true)}),
+				// 2 P00654: the issuer phones of the header
+				new CursorDef("SELECT EmpresaId, FEFechaAlta, FECabId, FEEMITelefono FROM FECabTelefono WHERE EmpresaId = @A1EmpresaId AND FEFechaAlta = @A2FEFechaAlta AND FECabId = @A3FECabId ORDER BY EmpresaId, FEFechaAlta, FECabId, FEEMITelefono",
+					new ParDef[] {new ParDef("A1EmpresaId", DbType.Int64), new ParDef("A2FEFechaAlta", DbType.Date), new ParDef("A3FECabId", DbType.Int64)}),
+				// 3 P00655: the company's branches with a DGI branch code
+				new CursorDef("SELECT SucursalCodDgiSuc, EmpresaId, SucursalTelefono, SucursalId FROM Sucursal WHERE EmpresaId = @AV24EmpresaId AND SucursalCodDgiSuc = @AV9FEEMICdgDGISucur ORDER BY EmpresaId, SucursalId",
+					new ParDef[] {new ParDef("AV24EmpresaId", DbType.Int64), new ParDef("AV9FEEMICdgDGISucur", DbType.Int16)}),
+				// 4 P00656: the detail lines in line order
+				new CursorDef("SELECT EmpresaId, FEFechaAlta, FECabId, DETCantidad, DETPrecioUnitario, DETMontoItem, DETUniMed, DETNomItem, DETNroLinDet FROM FECabDET WHERE EmpresaId = @A1EmpresaId AND FEFechaAlta = @A2FEFechaAlta AND FECabId = @A3FECabId ORDER BY EmpresaId, FEFechaAlta, FECabId, DETNroLinDet",
+					new ParDef[] {new ParDef("A1EmpresaId", DbType.Int64), new ParDef("A2FEFechaAlta", DbType.Date), new ParDef("A3FECabId", DbType.Int64)}),
+				// 5 P00657: the discounts and surcharges in line order
+				new CursorDef("SELECT EmpresaId, FEFechaAlta, FECabId, DRGTpoDR, DRGGlosaDR, DRGValorDR, DRGNroLinDR FROM FECabDRG WHERE EmpresaId = @A1EmpresaId AND FEFechaAlta = @A2FEFechaAlta AND FECabId = @A3FECabId ORDER BY EmpresaId, FEFechaAlta, FECabId, DRGNroLinDR",
+					new ParDef[] {new ParDef("A1EmpresaId", DbType.Int64), new ParDef("A2FEFechaAlta", DbType.Date), new ParDef("A3FECabId", DbType.Int64)}),
+				// 6 P00658: the references in line order
+				new CursorDef("SELECT EmpresaId, FEFechaAlta, FECabId, REFRazonRef, REFNroCFERef, REFSerie, REFNroLinRef FROM FECabREF WHERE EmpresaId = @A1EmpresaId AND FEFechaAlta = @A2FEFechaAlta AND FECabId = @A3FECabId ORDER BY EmpresaId, FEFechaAlta, FECabId, REFNroLinRef",
+					new ParDef[] {new ParDef("A1EmpresaId", DbType.Int64), new ParDef("A2FEFechaAlta", DbType.Date), new ParDef("A3FECabId", DbType.Int64)}),
+				// 7 P00659: a company parameter
+				new CursorDef("SELECT EmpresaParametroCode, EmpresaId, EmpresaParametroValor FROM EmpresaParametro WHERE EmpresaId = @AV24EmpresaId AND EmpresaParametroCode = @AV26EmpresaParametroCode ORDER BY EmpresaId, EmpresaParametroCode",
+					new ParDef[] {new ParDef("AV24EmpresaId", DbType.Int64), new ParDef("AV26EmpresaParametroCode", DbType.String)}),
+				// 8 P006510: the logo of the branches with a DGI branch code
+				new CursorDef("SELECT SucursalCodDgiSuc, SucursalLogo_GXI, EmpresaId, SucursalId, SucursalLogo FROM Sucursal WHERE SucursalCodDgiSuc = @AV9FEEMICdgDGISucur ORDER BY EmpresaId, SucursalId",
+					new ParDef[] {new ParDef("AV9FEEMICdgDGISucur", DbType.Int16)})
+			};
+		}
+
+		public override void getResults( int cursor ,
+		                                 IFieldGetter rslt ,
+		                                 Object[] buf )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					((DateTime[]) buf[1])[0] = rslt.getDate(2);
+					((long[]) buf[2])[0] = rslt.getLong(3);
+					((short[]) buf[3])[0] = rslt.getShort(4);
+					((bool[]) buf[4])[0] = rslt.wasNull(4);
+					((short[]) buf[5])[0] = rslt.getShort(5);
+					((bool[]) buf[6])[0] = rslt.wasNull(5);
+					((long[]) buf[7])[0] = rslt.getLong(6);
+					((bool[]) buf[8])[0] = rslt.wasNull(6);
+					((short[]) buf[9])[0] = rslt.getShort(7);
+					((bool[]) buf[10])[0] = rslt.wasNull(7);
+					((short[]) buf[11])[0] = rslt.getShort(8);
+					((bool[]) buf[12])[0] = rslt.wasNull(8);
+					((string[]) buf[13])[0] = rslt.getString(9);
+					((bool[]) buf[14])[0] = rslt.wasNull(9);
+					((short[]) buf[15])[0] = rslt.getShort(10);
+					((bool[]) buf[16])[0] = rslt.wasNull(10);
+					((string[]) buf[17])[0] = rslt.getString(11);
+					((bool[]) buf[18])[0] = rslt.wasNull(11);
+					((string[]) buf[19])[0] = rslt.getString(12);
+					((bool[]) buf[20])[0] = rslt.wasNull(12);
+					((string[]) buf[21])[0] = rslt.getString(13);
+					((bool[]) buf[22])[0] = rslt.wasNull(13);
+					((string[]) buf[23])[0] = rslt.getString(14);
+					((bool[]) buf[24])[0] = rslt.wasNull(14);
+					((string[]) buf[25])[0] = rslt.getString(15);
+					((bool[]) buf[26])[0] = rslt.wasNull(15);
+					((string[]) buf[27])[0] = rslt.getString(16);
+					((bool[]) buf[28])[0] = rslt.wasNull(16);
+					((short[]) buf[29])[0] = rslt.getShort(17);
+					((bool[]) buf[30])[0] = rslt.wasNull(17);
+					((string[]) buf[31])[0] = rslt.getString(18);
+					((bool[]) buf[32])[0] = rslt.wasNull(18);
+					((string[]) buf[33])[0] = rslt.getString(19);
+					((bool[]) buf[34])[0] = rslt.wasNull(19);
+					((string[]) buf[35])[0] = rslt.getString(20);
+					((bool[]) buf[36])[0] = rslt.wasNull(20);
+					((string[]) buf[37])[0] = rslt.getString(21);
+					((bool[]) buf[38])[0] = rslt.wasNull(21);
+					((string[]) buf[39])[0] = rslt.getString(22);
+					((bool[]) buf[40])[0] = rslt.wasNull(22);
+					((string[]) buf[41])[0] = rslt.getString(23);
+					((bool[]) buf[42])[0] = rslt.wasNull(23);
+					((string[]) buf[43])[0] = rslt.getString(24);
+					((bool[]) buf[44])[0] = rslt.wasNull(24);
+					((string[]) buf[45])[0] = rslt.getString(25);
+					((bool[]) buf[46])[0] = rslt.wasNull(25);
+					((short[]) buf[47])[0] = rslt.getShort(26);
+					((bool[]) buf[48])[0] = rslt.wasNull(26);
+					((short[]) buf[49])[0] = rslt.getShort(27);
+					((bool[]) buf[50])[0] = rslt.wasNull(27);
+					((string[]) buf[51])[0] = rslt.getString(28);
+					((bool[]) buf[52])[0] = rslt.wasNull(28);
+					((string[]) buf[53])[0] = rslt.getString(29);
+					((bool[]) buf[54])[0] = rslt.wasNull(29);
+					((string[]) buf[55])[0] = rslt.getString(30);
+					((bool[]) buf[56])[0] = rslt.wasNull(30);
+					((string[]) buf[57])[0] = rslt.getString(31);
+					((bool[]) buf[58])[0] = rslt.wasNull(31);
+					((string[]) buf[59])[0] = rslt.getString(32);
+					((bool[]) buf[60])[0] = rslt.wasNull(32);
+					((DateTime[]) buf[61])[0] = rslt.getDate(33);
+					((bool[]) buf[62])[0] = rslt.wasNull(33);
+					((string[]) buf[63])[0] = rslt.getString(34);
+					((bool[]) buf[64])[0] = rslt.wasNull(34);
+					((int[]) buf[65])[0] = rslt.getInt(35);
+					((bool[]) buf[66])[0] = rslt.wasNull(35);
+					((string[]) buf[67])[0] = rslt.getString(36);
+					((bool[]) buf[68])[0] = rslt.wasNull(36);
+					((string[]) buf[69])[0] = rslt.getString(37);
+					((bool[]) buf[70])[0] = rslt.wasNull(37);
+					((DateTime[]) buf[71])[0] = rslt.getDate(38);
+					((bool[]) buf[72])[0] = rslt.wasNull(38);
+					((short[]) buf[73])[0] = rslt.getShort(39);
+					((bool[]) buf[74])[0] = rslt.wasNull(39);
+					((string[]) buf[75])[0] = rslt.getString(40);
+					((bool[]) buf[76])[0] = rslt.wasNull(40);
+					((long[]) buf[77])[0] = rslt.getLong(41);
+					((bool[]) buf[78])[0] = rslt.wasNull(41);
+					((int[]) buf[79])[0] = rslt.getInt(42);
+					((bool[]) buf[80])[0] = rslt.wasNull(42);
+					((int[]) buf[81])[0] = rslt.getInt(43);
+					((bool[]) buf[82])[0] = rslt.wasNull(43);
+					((short[]) buf[83])[0] = rslt.getShort(44);
+					((bool[]) buf[84])[0] = rslt.wasNull(44);
+					((decimal[]) buf[85])[0] = rslt.getDecimal(45);
+					((bool[]) buf[86])[0] = rslt.wasNull(45);
+					((DateTime[]) buf[87])[0] = rslt.getDate(46);
+					((bool[]) buf[88])[0] = rslt.wasNull(46);
+					((decimal[]) buf[89])[0] = rslt.getDecimal(47);
+					((bool[]) buf[90])[0] = rslt.wasNull(47);
+					((decimal[]) buf[91])[0] = rslt.getDecimal(48);
+					((bool[]) buf[92])[0] = rslt.wasNull(48);
+					((decimal[]) buf[93])[0] = rslt.getDecimal(49);
+					((bool[]) buf[94])[0] = rslt.wasNull(49);
+					((decimal[]) buf[95])[0] = rslt.getDecimal(50);
+					((bool[]) buf[96])[0] = rslt.wasNull(50);
+					((decimal[]) buf[97])[0] = rslt.getDecimal(51);
+					((bool[]) buf[98])[0] = rslt.wasNull(51);
+					((decimal[]) buf[99])[0] = rslt.getDecimal(52);
+					((bool[]) buf[100])[0] = rslt.wasNull(52);
+					((decimal[]) buf[101])[0] = rslt.getDecimal(53);
+					((bool[]) buf[102])[0] = rslt.wasNull(53);
+					((decimal[]) buf[103])[0] = rslt.getDecimal(54);
+					((bool[]) buf[104])[0] = rslt.wasNull(54);
+					((string[]) buf[105])[0] = rslt.getString(55);
+					((bool[]) buf[106])[0] = rslt.wasNull(55);
+					return;
+				case 1 :
+					((short[]) buf[0])[0] = rslt.getShort(1);
+					((string[]) buf[1])[0] = rslt.getString(2);
+					((string[]) buf[2])[0] = rslt.getString(3);
+					return;
+				case 2 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					((DateTime[]) buf[1])[0] = rslt.getDate(2);
+					((long[]) buf[2])[0] = rslt.getLong(3);
+					((string[]) buf[3])[0] = rslt.getString(4);
+					return;
+				case 3 :
+					((short[]) buf[0])[0] = rslt.getShort(1);
+					((long[]) buf[1])[0] = rslt.getLong(2);
+					((string[]) buf[2])[0] = rslt.getString(3);
+					((short[]) buf[3])[0] = rslt.getShort(4);
+					return;
+				case 4 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					((DateTime[]) buf[1])[0] = rslt.getDate(2);
+					((long[]) buf[2])[0] = rslt.getLong(3);
+					((decimal[]) buf[3])[0] = rslt.getDecimal(4);
+					((bool[]) buf[4])[0] = rslt.wasNull(4);
+					((decimal[]) buf[5])[0] = rslt.getDecimal(5);
+					((bool[]) buf[6])[0] = rslt.wasNull(5);
+					((decimal[]) buf[7])[0] = rslt.getDecimal(6);
+					((bool[]) buf[8])[0] = rslt.wasNull(6);
+					((string[]) buf[9])[0] = rslt.getString(7);
+					((bool[]) buf[10])[0] = rslt.wasNull(7);
+					((string[]) buf[11])[0] = rslt.getString(8);
+					((bool[]) buf[12])[0] = rslt.wasNull(8);
+					((short[]) buf[13])[0] = rslt.getShort(9);
+					return;
+				case 5 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					((DateTime[]) buf[1])[0] = rslt.getDate(2);
+					((long[]) buf[2])[0] = rslt.getLong(3);
+					((short[]) buf[3])[0] = rslt.getShort(4);
+					((bool[]) buf[4])[0] = rslt.wasNull(4);
+					((string[]) buf[5])[0] = rslt.getString(5);
+					((bool[]) buf[6])[0] = rslt.wasNull(5);
+					((decimal[]) buf[7])[0] = rslt.getDecimal(6);
+					((bool[]) buf[8])[0] = rslt.wasNull(6);
+					((short[]) buf[9])[0] = rslt.getShort(7);
+					return;
+				case 6 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					((DateTime[]) buf[1])[0] = rslt.getDate(2);
+					((long[]) buf[2])[0] = rslt.getLong(3);
+					((string[]) buf[3])[0] = rslt.getString(4);
+					((bool[]) buf[4])[0] = rslt.wasNull(4);
+					((int[]) buf[5])[0] = rslt.getInt(5);
+					((bool[]) buf[6])[0] = rslt.wasNull(5);
+					((string[]) buf[7])[0] = rslt.getString(6);
+					((bool[]) buf[8])[0] = rslt.wasNull(6);
+					((short[]) buf[9])[0] = rslt.getShort(7);
+					return;
+				case 7 :
+					((string[]) buf[0])[0] = rslt.getString(1);
+					((long[]) buf[1])[0] = rslt.getLong(2);
+					((string[]) buf[2])[0] = rslt.getString(3);
+					return;
+				case 8 :
+					((short[]) buf[0])[0] = rslt.getShort(1);
+					((string[]) buf[1])[0] = rslt.getString(2);
+					((bool[]) buf[2])[0] = rslt.wasNull(2);
+					((long[]) buf[3])[0] = rslt.getLong(3);
+					((short[]) buf[4])[0] = rslt.getShort(4);
+					((string[]) buf[5])[0] = rslt.getBLOBFile(5);
+					((bool[]) buf[6])[0] = rslt.wasNull(5);
+					return;
+			}
+		}
 	}
 
 }
