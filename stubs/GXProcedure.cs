@@ -7,7 +7,7 @@ namespace GeneXus.Procedure
 	public abstract class GXProcedure
 	{
 		/// <summary>
-		/// Report units are a fifteenth of a twip.
+		/// A report unit is fifteen twips.
 		/// </summary>
 		private const int TwipsPerUnit = 15 ;
 		private GxPrinter printer ;

@@ -191,6 +191,27 @@ namespace GeneXus.Programs.Tests
 		}
 
 		[Fact]
+		public void OptionalLinesAdendaAndReferencesOnlyWhenSet( )
+		{
+			long id = Receipt(90, ("FEAdenda", "Gracias por su compra, vuelva pronto a nuestra tienda"), ("FEIDDocFchValor", new DateOnly(2026, 12, 15)), ("FEIDDOCIndPagCta3ros", 1), ("FEIDDocFmaPago", 2), ("FEEMIDepartamento", "Salto"));
+			Exec("INSERT INTO FECabDRG VALUES ($1, $2, $3, $4, $5, $6, $7)", 1L, Date, id, (short)2, (short)2, "Recargo", 10m);
+			Exec("INSERT INTO FECabREF VALUES ($1, $2, $3, $4, $5, $6, $7), ($1, $2, $3, $8, $5, $9, $10)", 1L, Date, id, (short)1, "A", 12, "Anula", (short)2, 13, "Corrige");
+			string[] texts = Texts(Print(id));
+			foreach ( string text in new[] {"ADENDA", "Gracias por su compra, vuelva pronto a", "nuestra tienda", "Fecha Valor:", "15/12/26", "Pagos por cuenta de terceros", "Crédito", "%", "Salto,Uruguay", "Serie:  A  -  Nro:      12   Razon Ref: Anula", "Serie:  A  -  Nro:      13   Razon Ref: Corrige"} )
+			{
+				Assert.Contains(text, texts);
+			}
+			Assert.Single(texts, "REFERENCIAS");
+			string[] plain = Texts(Print(Receipt(91)));
+			foreach ( string text in new[] {"ADENDA", "Fecha Valor:", "Pagos por cuenta de terceros", "%", "REFERENCIAS"} )
+			{
+				Assert.DoesNotContain(text, plain);
+			}
+			Assert.Contains("Contado", plain);
+			Assert.Contains("Uruguay", plain);
+		}
+
+		[Fact]
 		public void LongReceiptBreaksOntoMorePages( )
 		{
 			long id = Receipt(80);
