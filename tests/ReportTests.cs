@@ -79,8 +79,19 @@ namespace GeneXus.Programs.Tests
 			DateTime fechaAlta = Date.ToDateTime(TimeOnly.MinValue);
 			string nomPdf = "comprobante.pdf";
 			File.Delete(Transcript);
-			new arcomprobantecfeetiquetadora(context).executeSubmit(ref gxOut, ref empresaId, ref fechaAlta, ref id, ref nomPdf);
-			string[] texts = Texts(AwaitTranscript());
+			string connectionString = Environment.GetEnvironmentVariable("GX_CONNECTION_DEFAULT");
+			string[] texts;
+			try
+			{
+				// The background run must take the caller's data-store settings, not these.
+				Environment.SetEnvironmentVariable("GX_CONNECTION_DEFAULT", "Host=localhost;Database=none");
+				new arcomprobantecfeetiquetadora(context).executeSubmit(ref gxOut, ref empresaId, ref fechaAlta, ref id, ref nomPdf);
+				texts = Texts(AwaitTranscript());
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("GX_CONNECTION_DEFAULT", connectionString);
+			}
 			Assert.Contains("      3", texts);
 			Assert.Contains("Yerba 1kg", texts);
 		}
