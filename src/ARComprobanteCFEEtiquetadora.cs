@@ -1163,7 +1163,6 @@ namespace GeneXus.Programs
 				A320SucursalCodDgiSuc = P006510_A320SucursalCodDgiSuc[0];
 				A40000SucursalLogo_GXI = P006510_A40000SucursalLogo_GXI[0];
 				n40000SucursalLogo_GXI = P006510_n40000SucursalLogo_GXI[0];
-				A1EmpresaId = P006510_A1EmpresaId[0];
 				A51SucursalId = P006510_A51SucursalId[0];
 				A437SucursalLogo = P006510_A437SucursalLogo[0];
 				n437SucursalLogo = P006510_n437SucursalLogo[0];

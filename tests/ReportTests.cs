@@ -149,10 +149,21 @@ namespace GeneXus.Programs.Tests
 		{
 			long id = Receipt(40);
 			Exec("INSERT INTO FECabTelefono VALUES ($1, $2, $3, $4)", 1L, Date, id, "099 123 456");
-			string[] own = Texts(Print(id));
-			Assert.Contains("099 123 456", own);
-			Assert.DoesNotContain("2901 1234", own);
-			Assert.Contains("2901 1234", Texts(Print(Receipt(41))));
+			// Another company's branch with the same DGI code is read last by the logo lookup.
+			Exec("INSERT INTO Empresa (EmpresaId) VALUES ($1)", 2L);
+			Exec("INSERT INTO Sucursal VALUES ($1, $2, $3, $4, $5, $6)", 2L, (short)1, (short)3, "4732 0000", null, null);
+			try
+			{
+				string[] own = Texts(Print(id));
+				Assert.Contains("099 123 456", own);
+				Assert.DoesNotContain("2901 1234", own);
+				Assert.Contains("2901 1234", Texts(Print(Receipt(41))));
+			}
+			finally
+			{
+				Exec("DELETE FROM Sucursal WHERE EmpresaId = $1", 2L);
+				Exec("DELETE FROM Empresa WHERE EmpresaId = $1", 2L);
+			}
 		}
 
 		[Fact]
