@@ -86,18 +86,13 @@ namespace GeneXus.Programs.Tests
 			Exec("INSERT INTO Parametro VALUES ($1, $2), ($3, $4)", "NOGRABARQRENBASE", noGrabarQrEnBase, "GENERATEJPGQR", generateJpgQr);
 		}
 
-		public static string[] Args( long id )
-		{
-			return new[] {"PRN", "1", "2026-12-01", id.ToString(), "comprobante.pdf"} ;
-		}
-
 		/// <summary>
 		/// Runs the report from its command-line start and gives the lines of its transcript.
 		/// </summary>
 		public static string[] Print( long id )
 		{
 			File.Delete(Transcript);
-			Assert.Equal(0, arcomprobantecfeetiquetadora.Main(Args(id)));
+			Assert.Equal(0, arcomprobantecfeetiquetadora.Main(new[] {"PRN", "1", "2026-12-01", id.ToString(), "comprobante.pdf"}));
 			return File.ReadAllLines(Transcript) ;
 		}
 

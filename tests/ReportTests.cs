@@ -28,6 +28,16 @@ namespace GeneXus.Programs.Tests
 			return text < 0 ? line.Substring(line.IndexOf(": ") + 2) : line.Substring(text + 3) ;
 		}
 
+		/// <summary>
+		/// A caller's own context, with its data stores loaded.
+		/// </summary>
+		private static GxContext CallerContext( )
+		{
+			GxContext context = new GxContext();
+			DataStoreUtil.LoadDataStores(context);
+			return context ;
+		}
+
 		private static string QrFile( long id ,
 		                              string extension )
 		{
@@ -56,8 +66,7 @@ namespace GeneXus.Programs.Tests
 		public void RunInACallersContextPrintsTheReceiptAndLeavesTheConnectionOpen( )
 		{
 			long id = Receipt(2);
-			GxContext context = new GxContext();
-			DataStoreUtil.LoadDataStores(context);
+			GxContext context = CallerContext();
 			DbConnection connection = context.GetDataStore("Default").Connection;
 			string gxOut = "PRN";
 			long empresaId = 1;
@@ -72,8 +81,7 @@ namespace GeneXus.Programs.Tests
 		public void SubmitPrintsTheReceiptInTheBackground( )
 		{
 			long id = Receipt(3);
-			GxContext context = new GxContext();
-			DataStoreUtil.LoadDataStores(context);
+			GxContext context = CallerContext();
 			string gxOut = "PRN";
 			long empresaId = 1;
 			DateTime fechaAlta = Date.ToDateTime(TimeOnly.MinValue);
