@@ -336,12 +336,12 @@ namespace GeneXus.Programs
 						AV52Resolucion = "";
 						AV59urlConsultaComprobante = "";
 					}
-					// The logo band is drawn when either logo field is non-empty, but only AV56 is
-					// passed to the bitmap call.
+					// The logo band is drawn when either logo field is non-empty; the image URL is
+					// drawn when the local logo is empty.
 					if ( ! ( String.IsNullOrEmpty(StringUtil.RTrim( AV56SucursalLogo)) && String.IsNullOrEmpty(StringUtil.RTrim( AV77Sucursallogo_GXI)) ) )
 					{
 						H650( false, 133) ;
-						getPrinter().GxDrawBitMap(AV56SucursalLogo, 38, Gx_line+0, 218, Gx_line+130) ;
+						getPrinter().GxDrawBitMap((String.IsNullOrEmpty(StringUtil.RTrim( AV56SucursalLogo)) ? AV77Sucursallogo_GXI : AV56SucursalLogo), 38, Gx_line+0, 218, Gx_line+130) ;
 						Gx_OldLine = Gx_line;
 						Gx_line = Gx_line+133;
 					}
